@@ -174,7 +174,7 @@ namespace Welririx.Contract
         /// Property to get the Underlying data component
         /// </summary>
         /// <returns>IComponentData</returns>
-       [ClientVisibility(Attributes.ClientVisibility.VisibilityLevel.Protected)]
+       [Core.Attributes.ClientVisibility(Core.Attributes.ClientVisibility.VisibilityLevel.Protected)]
         public override IComponentData UnderlyingDataStore
         {
             get

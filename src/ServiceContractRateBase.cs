@@ -1,7 +1,6 @@
 namespace Welririx.Contract
 {
 	using System;
-	using System.ComponentModel;
 	using System.Runtime.Serialization;
 	using System.CodeDom.Compiler;
 
