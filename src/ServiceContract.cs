@@ -179,9 +179,10 @@ namespace Welririx.Contract
                 localResult += oAttachment.Delete();
             }
 
-            // Assigning here discards every result gathered from the child deletes, so the
-            // returned result reflects only the contract's own delete.
-            localResult = BeginTransaction("DelContract");
+            // The contract itself is deleted only when every child delete succeeded; otherwise
+            // the children's failure is returned and the contract stays.
+            if (localResult.IsSuccess)
+                localResult = BeginTransaction("DelContract");
             if (localResult.IsSuccess)
             {
                 localResult = DeleteInternal();
