@@ -11,7 +11,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Microsoft.Data.Sqlite;
-using Welririx.Core.ComponentCode;
 using Welririx.Core.Data;
 
 namespace Welririx.Core.Business
