@@ -175,8 +175,10 @@ namespace Welririx.Contract
 
             foreach (IServiceContractAttachment oAttachment in serviceContractAttachment)
             {
-                // Attachments are deleted without a transaction of their own.
-                localResult += oAttachment.Delete();
+                // Attachments are deleted without a transaction of their own, and only while
+                // every earlier delete succeeded, so a contract that stays keeps its links.
+                if (localResult.IsSuccess)
+                    localResult += oAttachment.Delete();
             }
 
             // The contract itself is deleted only when every child delete succeeded; otherwise
@@ -185,11 +187,19 @@ namespace Welririx.Contract
                 localResult = BeginTransaction("DelContract");
             if (localResult.IsSuccess)
             {
-                localResult = DeleteInternal();
-                if (localResult.IsSuccess)
-                    localResult = CommitTransaction("DelContract");
-                else
+                try
+                {
+                    localResult = DeleteInternal();
+                    if (localResult.IsSuccess)
+                        localResult = CommitTransaction("DelContract");
+                    else
+                        localResult += RollBackTransaction("DelContract");
+                }
+                catch (Exception ex)
+                {
                     localResult += RollBackTransaction("DelContract");
+                    localResult += new Result(2033, ResultSeverity.Fatal, ex);
+                }
             }
             return localResult;
 

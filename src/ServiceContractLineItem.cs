@@ -108,8 +108,8 @@ namespace Welririx.Contract
 					lr_Result += CheckForDuplicate(out lb_Duplicate);
 					
 
-					// A failed lookup also takes the else branch, so it rolls back and is reported
-					// as a duplicate.
+					// A failed lookup also takes the else branch and rolls back, but only a found
+					// duplicate is reported as one.
 					if (lr_Result.IsSuccess && (lb_Duplicate == false))
 					{
 						lr_Result = AddInternal();
@@ -128,13 +128,15 @@ namespace Welririx.Contract
 					else
 					{
 						lr_Result += RollBackTransaction("A_1006_2042");
-						//if it fails, duplicate has been found
-
-						string strMessage = "";
-						// Here the result is rebuilt from the message load, followed by code 2031
-						// at Severe, which is what callers see for a rejected duplicate.
-						lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
-						lr_Result += new Result(2031, ResultSeverity.Severe, strMessage);
+						//if a duplicate has been found
+						if (lb_Duplicate)
+						{
+							string strMessage = "";
+							// Here the result is rebuilt from the message load, followed by code 2031
+							// at Severe, which is what callers see for a rejected duplicate.
+							lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
+							lr_Result += new Result(2031, ResultSeverity.Severe, strMessage);
+						}
 					}
 				}
 				catch (Exception ex) //catch any exception
@@ -193,14 +195,17 @@ namespace Welririx.Contract
 							lr_Result += RollBackTransaction("U_1006_2042");
 						}
 					}
-					else //if it fails, duplicate has been found
+					else //if it fails, a lookup error or a duplicate has been found
 					{
 						lr_Result += RollBackTransaction("U_1006_2042");
 
-						string strMessage = "";
-						lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
-						// A duplicate on update is reported as code 2032 at Severe.
-						lr_Result += new Result(2032, ResultSeverity.Severe, strMessage);
+						if (lb_Duplicate)
+						{
+							string strMessage = "";
+							lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
+							// A duplicate on update is reported as code 2032 at Severe.
+							lr_Result += new Result(2032, ResultSeverity.Severe, strMessage);
+						}
 					}
 				}
 				catch (Exception ex) //catch any exception

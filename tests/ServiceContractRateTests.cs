@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Welririx.Core;
+using Welririx.Core.Attachments;
 using Welririx.Core.Business;
 using Welririx.CRM;
 using Welririx.Resources;
@@ -189,6 +190,9 @@ namespace Welririx.Contract.Tests
             ServiceContract contract = AddContract("C-1");
             ServiceContractRate rate = AddRate(AddLineItem(contract, "S1"));
             Assert.True(new ContractorInspectionCost { ContractRate = rate.RateKey }.Add().IsSuccess);
+            Attachment attachment = new Attachment { FileName = "plan.pdf" };
+            Assert.True(attachment.Add().IsSuccess);
+            Assert.True(new ServiceContractAttachment { Attachment = attachment, Contract = contract }.Add().IsSuccess);
 
             Result result = new ServiceContract { ContractKey = contract.ContractKey }.Delete();
 
@@ -196,6 +200,7 @@ namespace Welririx.Contract.Tests
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SRVCCONTRACT WHERE SRVCCTKEY = " + contract.ContractKey));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SRVCCTLI WHERE SRVCCTKEY = " + contract.ContractKey));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SRVCCTRATE WHERE RATEKEY = " + rate.RateKey));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM ATTCHMTSRVCCT WHERE SRVCCTKEY = " + contract.ContractKey));
         }
     }
 }
