@@ -49,9 +49,9 @@ namespace Welririx.Contract
 		{
 			Result theResult = Result.Success;
 
-			// Stays true only while no cost row has been found that uses this rate; a match in any
-			// of the three cost collections sets it to false and blocks the delete.
-			bool costFound = false;
+			// True only for a real rate (a key above the null record's) that no cost row uses; a
+			// match in any of the three cost collections sets it to false and blocks the delete.
+			bool canDelete = false;
 
 			// The cost collections are created by name through the server application, so this
 			// component needs no compile-time reference to the work management or CRM modules.
@@ -67,7 +67,7 @@ namespace Welririx.Contract
 			// check in this order - regular work order costs first	
 			if (RateKey > 1)
 			{
-				costFound = true;
+				canDelete = true;
 
 				costCollection.ContractRate = RateKey;
 				theResult += costCollection.Load();
@@ -76,21 +76,21 @@ namespace Welririx.Contract
 				// checked before a match is counted.
 				if ((theResult.IsSuccess) && (!theResult.IsNoDataFound) && (costCollection.Count > 0))
 				{
-					costFound = false;
+					canDelete = false;
 				}
 
 				if (theResult.IsSuccess)
 				{
 					// Project costs are loaded only when no work order cost matched, so one match
 					// is enough to stop further loads.
-					if (costFound)
+					if (canDelete)
 					{
 						projectCostCollection.ContractRate = RateKey;
 						theResult = projectCostCollection.Load(); 
 
 						if ((theResult.IsSuccess) && (!theResult.IsNoDataFound) && (projectCostCollection.Count > 0))
 						{
-							costFound = false;
+							canDelete = false;
 						}
 							}
 							}
@@ -99,20 +99,20 @@ namespace Welririx.Contract
 						{
 							// Inspection costs are checked last, and only when both earlier checks
 							// found nothing.
-							if (costFound)
+							if (canDelete)
 							{
 								inspectionCostCollection.ContractRate = RateKey;
 						theResult = inspectionCostCollection.Load(); 
 
 								if ((theResult.IsSuccess) && (!theResult.IsNoDataFound) && (inspectionCostCollection.Count > 0))
 								{
-									costFound = false;
+									canDelete = false;
 								}
 							}
 				}
 			}
 
-			if (!costFound)
+			if (!canDelete)
 			{
 				// The message key is passed as both key and fallback, so the key text itself is
 				// shown when no localized string exists.
