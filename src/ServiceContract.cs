@@ -138,7 +138,7 @@ namespace Welririx.Contract
 
             IServiceContractLineItemCollection lineItems = ServerApplication.NewComponent("Welririx.Contract.ServiceContractLineItemCollection", UserInfo) as IServiceContractLineItemCollection;
 
-            IServiceContractAttachmentCollection serviceContractAttachment = ServerApplication.NewComponent("Welririx.Contract.ServiceContractAttachmentCollection", UserInfo) as IServiceContractAttachmentCollection;
+            IServiceContractAttachmentCollection serviceContractAttachments = ServerApplication.NewComponent("Welririx.Contract.ServiceContractAttachmentCollection", UserInfo) as IServiceContractAttachmentCollection;
 
 
             //load to get all values 
@@ -171,9 +171,9 @@ namespace Welririx.Contract
                     localResult += oLI.RollBackTransaction("DeleteLI");
             }
             //delete contract attachement 
-            serviceContractAttachment = this.ContractAttachments;
+            serviceContractAttachments = this.ContractAttachments;
 
-            foreach (IServiceContractAttachment oAttachment in serviceContractAttachment)
+            foreach (IServiceContractAttachment oAttachment in serviceContractAttachments)
             {
                 // Attachments are deleted without a transaction of their own, and only while
                 // every earlier delete succeeded, so a contract that stays keeps its links.
