@@ -88,7 +88,7 @@ namespace Welririx.Contract
                 catch (Exception ex)
                 {
                     localResult += RollBackTransaction("A_1006_2040");
-                    localResult += new Result(2031, ResultSeverity.Fatal, ex);
+                    localResult += new Result(ResultMessages.AddFailure, ResultSeverity.Fatal, ex);
                 }
             }
             return localResult;
@@ -118,7 +118,7 @@ namespace Welririx.Contract
                 catch (Exception ex)
                 {
                     localResult += RollBackTransaction("U_1006_2040");
-                    localResult += new Result(2032, ResultSeverity.Fatal, ex);
+                    localResult += new Result(ResultMessages.UpdateFailure, ResultSeverity.Fatal, ex);
                 }
             }
             return localResult;
@@ -198,7 +198,7 @@ namespace Welririx.Contract
                 catch (Exception ex)
                 {
                     localResult += RollBackTransaction("DelContract");
-                    localResult += new Result(2033, ResultSeverity.Fatal, ex);
+                    localResult += new Result(ResultMessages.DeleteFailure, ResultSeverity.Fatal, ex);
                 }
             }
             return localResult;

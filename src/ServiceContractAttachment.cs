@@ -81,7 +81,7 @@ namespace Welririx.Contract
                     // then error 2031 carrying the exception is added. The exception is not
                     // rethrown.
                     result += RollBackTransaction("A_1006_1402");
-                    result += new Result(2031, ResultSeverity.Error, ex);
+                    result += new Result(ResultMessages.AddFailure, ResultSeverity.Error, ex);
                 }
             }
 
@@ -121,7 +121,7 @@ namespace Welririx.Contract
                     // Rolls back, then adds error 2032 with the exception. The exception is not
                     // rethrown.
                     result += RollBackTransaction("U_1006_1402");
-                    result += new Result(2032, ResultSeverity.Error, ex);
+                    result += new Result(ResultMessages.UpdateFailure, ResultSeverity.Error, ex);
                 }
             }
 
@@ -159,7 +159,7 @@ namespace Welririx.Contract
                     // Rolls back, then adds error 2033 with the exception. The exception is not
                     // rethrown.
                     result += RollBackTransaction("D_1006_1402");
-                    result += new Result(2033, ResultSeverity.Error, ex);
+                    result += new Result(ResultMessages.DeleteFailure, ResultSeverity.Error, ex);
                 }
             }
 

@@ -135,7 +135,7 @@ namespace Welririx.Contract
 							// Here the result is rebuilt from the message load, followed by code 2031
 							// at Severe, which is what callers see for a rejected duplicate.
 							lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
-							lr_Result += new Result(2031, ResultSeverity.Severe, strMessage);
+							lr_Result += new Result(ResultMessages.AddFailure, ResultSeverity.Severe, strMessage);
 						}
 					}
 				}
@@ -145,7 +145,7 @@ namespace Welririx.Contract
 					lr_Result += RollBackTransaction("A_1006_2042");
 					// An exception is reported as code 2031 at Error severity, which is how
 					// callers can tell it from a duplicate rejection (Severe).
-					lr_Result += new Result(2031, ResultSeverity.Error, ex);
+					lr_Result += new Result(ResultMessages.AddFailure, ResultSeverity.Error, ex);
 				}
 			}
 
@@ -204,7 +204,7 @@ namespace Welririx.Contract
 							string strMessage = "";
 							lr_Result = LoadLocalString(ref strMessage, "DuplicateLineItem");
 							// A duplicate on update is reported as code 2032 at Severe.
-							lr_Result += new Result(2032, ResultSeverity.Severe, strMessage);
+							lr_Result += new Result(ResultMessages.UpdateFailure, ResultSeverity.Severe, strMessage);
 						}
 					}
 				}
@@ -212,7 +212,7 @@ namespace Welririx.Contract
 				{
 					//Exception has been thrown somewhere, rollback the transaction
 					lr_Result += RollBackTransaction("U_1006_2042");
-					lr_Result += new Result(2032, ResultSeverity.Error, ex);
+					lr_Result += new Result(ResultMessages.UpdateFailure, ResultSeverity.Error, ex);
 				}
 			}
 
@@ -257,7 +257,7 @@ namespace Welririx.Contract
 				{
 					//Exception has been thrown somewhere, rollback the transaction
 					lr_Result += RollBackTransaction("D_1006_2042");
-					lr_Result += new Result(2033, ResultSeverity.Error, ex);
+					lr_Result += new Result(ResultMessages.DeleteFailure, ResultSeverity.Error, ex);
 				}
 			}
 

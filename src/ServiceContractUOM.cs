@@ -60,7 +60,7 @@ namespace Welririx.Contract
                     // An exception from AddInternal rolls the transaction back first, then the
                     // exception is wrapped as error 2031 and added to the result.
                     addTXNResult += RollBackTransaction("A_1006_6856");
-                    addTXNResult += new Result(2031, ResultSeverity.Error, ex);
+                    addTXNResult += new Result(ResultMessages.AddFailure, ResultSeverity.Error, ex);
                 }
             }
             return addTXNResult;
@@ -90,7 +90,7 @@ namespace Welririx.Contract
                 {
                     updTXNResult += RollBackTransaction("U_1006_6856");
                     // Exceptions during update are reported as error 2032 after the rollback.
-                    updTXNResult += new Result(2032, ResultSeverity.Error, ex);
+                    updTXNResult += new Result(ResultMessages.UpdateFailure, ResultSeverity.Error, ex);
                 }
             }
             return updTXNResult;
@@ -118,7 +118,7 @@ namespace Welririx.Contract
                 {
                     delTXNResult += RollBackTransaction("D_1006_6856");
                     // Exceptions during delete are reported as error 2033 after the rollback.
-                    delTXNResult += new Result(2033, ResultSeverity.Error, ex);
+                    delTXNResult += new Result(ResultMessages.DeleteFailure, ResultSeverity.Error, ex);
                 }
             }
             return delTXNResult;
